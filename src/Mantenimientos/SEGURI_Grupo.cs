@@ -5,7 +5,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Common;
 using Utilidad_Vo;
-using Infragistics.Shared;
 
 namespace MdlSeguridad.Mantenimientos
 {

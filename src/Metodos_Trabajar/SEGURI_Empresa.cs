@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Common;
-using Obligaciones;
 using ModeloDeDatos;
 using Infragistics.Win.UltraWinGrid;
 

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using MySqlConnector;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MdlSeguridad.Tests
+{
+    /// <summary>Drives the screens as a user would: the main window's menu, the toolbar, the message boxes.</summary>
+    static class Ayudante
+    {
+        static string Cadena => ConfigurationManager.ConnectionStrings["SeguridadLocal"].ConnectionString;
+
+        /// <summary>Leaves the database with only this module's own rows.</summary>
+        public static void ReiniciarBase()
+        {
+            Ejecutar(@"DELETE FROM SEGURI_GRUPO; DELETE FROM SEGURI_USUARIO; DELETE FROM SEGURI_USUXGRUPO;
+                DELETE FROM SEGURI_EMPRESA; DELETE FROM SEGURI_METODOTRABAJO; DELETE FROM SEGURI_PANTXGRUPO;
+                DELETE FROM SEGURI_APROB_MODXGRUPO; DELETE FROM SOL_SEGURI_AUTORIZACIONES;
+                DELETE FROM SEGURI_MODULO WHERE seguri_codigo <> 1;");
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        }
+
+        public static void Ejecutar(string sql, params object[] valores)
+        {
+            using (var cn = new MySqlConnection(Cadena))
+            using (var cmd = new MySqlCommand(sql, cn))
+            {
+                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static object Escalar(string sql, params object[] valores)
+        {
+            using (var cn = new MySqlConnection(Cadena))
+            using (var cmd = new MySqlCommand(sql, cn))
+            {
+                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Opens a screen from the main window's menu, as the program joins it.</summary>
+        public static T Abrir<T>(string menu, string opcion) where T : Form
+        {
+            var principal = new FrmPrincipal();
+            principal.Show();
+            var item = principal.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == menu)
+                .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == opcion);
+            item.PerformClick();
+            Application.DoEvents();
+            return principal.MdiChildren.OfType<T>().Last();
+        }
+
+        public static void Herramienta(Form pantalla, string herramienta)
+        {
+            var barra = (ToolStrip)pantalla.Controls.Find("_frm_Base_Toolbars_Dock_Area_Bottom", true)[0].Controls[0];
+            barra.Items.Cast<ToolStripItem>().Single(i => i.Text == herramienta).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static T Control<T>(Form pantalla, string nombre) where T : Control
+        {
+            return (T)pantalla.Controls.Find(nombre, true).Single();
+        }
+
+        public static string Estado(Form pantalla) => Control<Control>(pantalla, "stb_mensages").Text;
+
+        /// <summary>
+        /// Runs the action and answers each message box or dialog it opens with the given results,
+        /// in order (the last one repeats); returns the texts the boxes showed.
+        /// </summary>
+        public static List<string> Responder(Action accion, params DialogResult[] respuestas)
+        {
+            var textos = new List<string>();
+            var abiertas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var reloj = new Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (abiertas.Contains(f) || !f.Modal) continue;
+                    var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    textos.Add(campo != null ? (string)campo.GetValue(f) : f.Text);
+                    f.DialogResult = respuestas[Math.Min(textos.Count - 1, respuestas.Length - 1)];
+                }
+            };
+            reloj.Start();
+            try { accion(); }
+            finally { reloj.Stop(); reloj.Dispose(); }
+            return textos;
+        }
+    }
+}
