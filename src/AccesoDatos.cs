@@ -40,8 +40,7 @@ namespace MdlSeguridad
                 using (var tx = cn.BeginTransaction())
                 {
                     foreach (DataTable tabla in ds.Tables)
-                        foreach (DataRow fila in tabla.Rows.Cast<DataRow>().Where(f => f.RowState != DataRowState.Deleted))
-                            Ejecutar(cn, tx, tabla.TableName, fila.ItemArray, resultado);
+                        EjecutarFilas(cn, tx, tabla.TableName, tabla, resultado);
                     tx.Commit();
                 }
             }
@@ -51,10 +50,21 @@ namespace MdlSeguridad
         /// <summary>Runs the procedure once per row of the first table, deleted rows left out, in one transaction.</summary>
         public void gu_mo_eli_proc(string procedimiento, DataSet ds)
         {
-            var tabla = new DataSet();
-            tabla.Tables.Add(ds.Tables[0].Copy());
-            tabla.Tables[0].TableName = procedimiento;
-            Transaction(tabla);
+            using (var cn = new MySqlConnection(_cadenaConexion))
+            {
+                cn.Open();
+                using (var tx = cn.BeginTransaction())
+                {
+                    EjecutarFilas(cn, tx, procedimiento, ds.Tables[0], new DataSet());
+                    tx.Commit();
+                }
+            }
+        }
+
+        private static void EjecutarFilas(MySqlConnection cn, MySqlTransaction tx, string procedimiento, DataTable tabla, DataSet resultado)
+        {
+            foreach (DataRow fila in tabla.Rows.Cast<DataRow>().Where(f => f.RowState != DataRowState.Deleted))
+                Ejecutar(cn, tx, procedimiento, fila.ItemArray, resultado);
         }
 
         private static void Ejecutar(MySqlConnection cn, MySqlTransaction tx, string procedimiento, object[] valores, DataSet resultado)

@@ -213,13 +213,21 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var dataRow = _row.DataRow;
                 if (Column.Enlazada && dataRow != null) return dataRow[Column.Key];
+                object valor;
+                if (dataRow != null && _row.Grid.ValoresLibres.TryGetValue(Tuple.Create(dataRow, Column.Key.ToUpperInvariant()), out valor)) return valor;
                 return _row.Vista.Cells[Column.Vista.Index].Value;
             }
             set
             {
                 var dataRow = _row.DataRow;
                 if (Column.Enlazada && dataRow != null) dataRow[Column.Key] = value ?? DBNull.Value;
-                else _row.Vista.Cells[Column.Vista.Index].Value = value;
+                else
+                {
+                    if (dataRow != null) _row.Grid.ValoresLibres[Tuple.Create(dataRow, Column.Key.ToUpperInvariant())] = value;
+                    _row.Grid.EscribiendoCodigo = true;
+                    try { _row.Vista.Cells[Column.Vista.Index].Value = value; }
+                    finally { _row.Grid.EscribiendoCodigo = false; }
+                }
             }
         }
 
@@ -248,16 +256,19 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGridRow
     {
         internal readonly UltraGrid Grid;
-        internal readonly DataGridViewRow Vista;
+        private readonly DataGridViewRow _vista;
 
         internal UltraGridRow(UltraGrid grid, DataGridViewRow vista)
         {
             Grid = grid;
-            Vista = vista;
+            _vista = vista;
+            DataRow = (vista.DataBoundItem as DataRowView)?.Row;
             Cells = new CellsCollection(this);
         }
 
-        internal DataRow DataRow { get { return (Vista.DataBoundItem as DataRowView)?.Row; } }
+        /// <summary>The row follows its DataRow, so it stays valid when the grid rebuilds its rows.</summary>
+        internal DataRow DataRow { get; }
+        internal DataGridViewRow Vista { get { return DataRow == null ? _vista : Grid.FilaDe(DataRow) ?? _vista; } }
 
         public int Index { get { return Vista.Index; } }
         public CellsCollection Cells { get; }
@@ -352,6 +363,10 @@ namespace Infragistics.Win.UltraWinGrid
         internal DataTable Tabla;
         internal readonly HashSet<DataRow> FilasBloqueadas = new HashSet<DataRow>();
         internal readonly HashSet<Tuple<DataRow, string>> CeldasBloqueadas = new HashSet<Tuple<DataRow, string>>();
+        internal bool EscribiendoCodigo;
+        internal readonly Dictionary<Tuple<DataRow, string>, object> ValoresLibres = new Dictionary<Tuple<DataRow, string>, object>();
+        private List<DataRow> _seleccionGuardada;
+        private DataRow _filaActualGuardada;
         private object _dataSource;
         private bool _enlazando;
 
@@ -364,8 +379,13 @@ namespace Infragistics.Win.UltraWinGrid
             Vista.KeyDown += (s, e) => OnKeyDown(e);
             Vista.DoubleClick += (s, e) => OnDoubleClick(e);
             Vista.CellBeginEdit += Vista_CellBeginEdit;
-            Vista.CurrentCellDirtyStateChanged += Vista_CurrentCellDirtyStateChanged;
-            Vista.CellContentClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) ClickCellButton?.Invoke(this, new CellEventArgs(CeldaDe(e.RowIndex, e.ColumnIndex))); };
+            Vista.CellValueChanged += Vista_CellValueChanged;
+            Vista.CellContentClick += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                if (Vista.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) Vista.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                ClickCellButton?.Invoke(this, new CellEventArgs(CeldaDe(e.RowIndex, e.ColumnIndex)));
+            };
             Vista.RowsAdded += (s, e) =>
             {
                 if (_enlazando) return;
@@ -416,6 +436,14 @@ namespace Infragistics.Win.UltraWinGrid
             Tabla = ds != null ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : _dataSource as DataTable;
             FilasBloqueadas.Clear();
             CeldasBloqueadas.Clear();
+            ValoresLibres.Clear();
+            if (_vistaEscuchada != null)
+            {
+                _vistaEscuchada.ListChanged -= AntesDeReiniciar;
+                _vistaEscuchada.ListChanged -= DespuesDeReiniciar;
+            }
+            _vistaEscuchada = Tabla?.DefaultView;
+            if (_vistaEscuchada != null) _vistaEscuchada.ListChanged += AntesDeReiniciar;
             _enlazando = true;
             try
             {
@@ -430,6 +458,7 @@ namespace Infragistics.Win.UltraWinGrid
                 Vista.DataSource = Tabla;
             }
             finally { _enlazando = false; }
+            if (_vistaEscuchada != null) _vistaEscuchada.ListChanged += DespuesDeReiniciar;
 
             var band = new UltraGridBand("DOC", -1) { Layout = DisplayLayout };
             band.Columns.Grid = this;
@@ -450,6 +479,47 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridRow row in Rows) InitializeRow?.Invoke(this, new InitializeRowEventArgs(row));
         }
 
+        private DataView _vistaEscuchada;
+
+        internal DataGridViewRow FilaDe(DataRow dataRow)
+        {
+            return Vista.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (r.DataBoundItem as DataRowView)?.Row == dataRow);
+        }
+
+        // A Reset of the bound view (AcceptChanges raises one) makes the DataGridView rebuild its
+        // rows; the selection, the active row and the unbound values are kept across it.
+        private void AntesDeReiniciar(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.Reset) return;
+            _seleccionGuardada = Selected.Rows.Cast<UltraGridRow>().Select(r => r.DataRow).ToList();
+            _filaActualGuardada = ActiveRow?.DataRow;
+        }
+
+        private void DespuesDeReiniciar(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.Reset || _seleccionGuardada == null) return;
+            EscribiendoCodigo = true;
+            try
+            {
+                foreach (var valor in ValoresLibres)
+                {
+                    var fila = FilaDe(valor.Key.Item1);
+                    var columna = DisplayLayout.Bands[0].Columns.Lista.FirstOrDefault(c => string.Equals(c.Key, valor.Key.Item2, StringComparison.OrdinalIgnoreCase));
+                    if (fila != null && columna?.Vista != null) fila.Cells[columna.Vista.Index].Value = valor.Value;
+                }
+            }
+            finally { EscribiendoCodigo = false; }
+            var actual = _filaActualGuardada == null ? null : FilaDe(_filaActualGuardada);
+            if (actual != null) new UltraGridRow(this, actual).Activate();
+            Vista.ClearSelection();
+            foreach (var dataRow in _seleccionGuardada)
+            {
+                var fila = FilaDe(dataRow);
+                if (fila != null) fila.Selected = true;
+            }
+            _seleccionGuardada = null;
+        }
+
         private UltraGridCell CeldaDe(int fila, int columna)
         {
             var row = Rows[fila];
@@ -468,10 +538,15 @@ namespace Infragistics.Win.UltraWinGrid
                 || cell.Activation == Activation.NoEdit;
         }
 
-        private void Vista_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        /// <summary>An edit the user commits raises CellChange; values the code writes do not.</summary>
+        private void Vista_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (!Vista.IsCurrentCellDirty || Vista.CurrentCell == null) return;
-            CellChange?.Invoke(this, new CellEventArgs(CeldaDe(Vista.CurrentCell.RowIndex, Vista.CurrentCell.ColumnIndex)));
+            if (EscribiendoCodigo || _enlazando || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            var celda = CeldaDe(e.RowIndex, e.ColumnIndex);
+            var dataRow = Rows[e.RowIndex].DataRow;
+            if (!celda.Column.Enlazada && dataRow != null)
+                ValoresLibres[Tuple.Create(dataRow, celda.Column.Key.ToUpperInvariant())] = Vista.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            CellChange?.Invoke(this, new CellEventArgs(celda));
         }
 
         /// <summary>Commits the edit in progress to the bound row.</summary>
@@ -480,10 +555,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (Vista.IsCurrentCellDirty) Vista.CommitEdit(DataGridViewDataErrorContexts.Commit);
             Vista.EndEdit();
             if (Tabla != null)
-            {
-                var cm = Vista.BindingContext[Tabla] as CurrencyManager;
-                if (cm != null) cm.EndCurrentEdit();
-            }
+                foreach (DataRowView fila in Tabla.DefaultView) fila.EndEdit();
         }
 
         /// <summary>Raises BeforeRowsDeleted and, unless it is cancelled, deletes the selected rows' DataRows.</summary>

@@ -71,6 +71,45 @@ namespace MdlSeguridad.Tests
             return (T)pantalla.Controls.Find(nombre, true).Single();
         }
 
+        /// <summary>Types a value into a grid cell as the user would; false when the grid refuses the edit.</summary>
+        public static bool Escribir(Control grid, int fila, int columna, object valor)
+        {
+            var vista = (DataGridView)grid.Controls[0];
+            vista.CurrentCell = vista.Rows[fila].Cells[columna];
+            if (!vista.BeginEdit(true)) return false;
+            if (vista.EditingControl != null) vista.EditingControl.Text = valor.ToString();
+            else
+            {
+                ((IDataGridViewEditingCell)vista.CurrentCell).EditingCellFormattedValue = valor;
+                vista.NotifyCurrentCellDirty(true);
+            }
+            vista.EndEdit();
+            Application.DoEvents();
+            return true;
+        }
+
+        /// <summary>Selects grid rows as the user would with the row selectors.</summary>
+        public static void Seleccionar(Control grid, params int[] filas)
+        {
+            var vista = (DataGridView)grid.Controls[0];
+            vista.ClearSelection();
+            foreach (int f in filas) vista.Rows[f].Selected = true;
+        }
+
+        /// <summary>Double-clicks a row of the open search window; returns the codes it listed.</summary>
+        public static string[] ElegirEnBusqueda(int fila)
+        {
+            Application.DoEvents();
+            var busqueda = Application.OpenForms.OfType<Common_UI.Busqueda.SegurosBusqueda>().Last();
+            var vista = (DataGridView)busqueda.sp_bus.Controls[0];
+            var codigos = vista.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
+            vista.CurrentCell = vista.Rows[fila].Cells[0];
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(vista, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            return codigos;
+        }
+
         public static string Estado(Form pantalla) => Control<Control>(pantalla, "stb_mensages").Text;
 
         /// <summary>
