@@ -64,8 +64,9 @@ namespace Common_UI.Busqueda
             var ds = new DataSet();
             ds.Tables.Add(tabla.Clone());
             ds.Tables[0].ImportRow(tabla.Rows[fila.Index]);
-            Close();
             Exportar?.Invoke(ds);
+            // Closed after the grid's own double-click handling has finished with its handle.
+            BeginInvoke((Action)Close);
         }
 
         private void bton_buscar_Click(object sender, EventArgs e) { Consultar(); }
