@@ -89,7 +89,7 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; }
     }
 
-    /// <summary>Folder dialog over the Windows Forms one.</summary>
+    /// <summary>Folder dialog over the Windows Forms one; it starts in the working folder.</summary>
     public class XtraFolderBrowserDialog
     {
         public Utils.CommonDialogs.FolderBrowserDialogStyle DialogStyle { get; set; }
@@ -97,7 +97,7 @@ namespace DevExpress.XtraEditors
 
         public DialogResult ShowDialog()
         {
-            using (var dialogo = new FolderBrowserDialog())
+            using (var dialogo = new FolderBrowserDialog { SelectedPath = System.Environment.CurrentDirectory })
             {
                 var resultado = dialogo.ShowDialog();
                 SelectedPath = dialogo.SelectedPath;

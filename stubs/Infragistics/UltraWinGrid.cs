@@ -352,14 +352,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGrid : Control, ISupportInitialize
     {
-        internal readonly DataGridView Vista = new DataGridView
-        {
-            Dock = DockStyle.Fill,
-            AllowUserToAddRows = false,
-            AllowUserToDeleteRows = false,
-            SelectionMode = DataGridViewSelectionMode.RowHeaderSelect,
-            BackgroundColor = Color.White,
-        };
+        internal DataGridView Vista;
         internal DataTable Tabla;
         internal readonly HashSet<DataRow> FilasBloqueadas = new HashSet<DataRow>();
         internal readonly HashSet<Tuple<DataRow, string>> CeldasBloqueadas = new HashSet<Tuple<DataRow, string>>();
@@ -374,8 +367,24 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DisplayLayout = new UltraGridLayout(this);
             Rows = new RowsCollection(this);
-            Vista.BindingContext = new BindingContext();
-            Controls.Add(Vista);
+            CrearVista();
+        }
+
+        // Each binding gets a new DataGridView: Mono's fails to paint after its columns are cleared.
+        private void CrearVista()
+        {
+            var anterior = Vista;
+            Vista = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                SelectionMode = DataGridViewSelectionMode.RowHeaderSelect,
+                BackgroundColor = Color.White,
+                AutoGenerateColumns = false,
+                AutoSizeColumnsMode = anterior == null ? DataGridViewAutoSizeColumnsMode.None : anterior.AutoSizeColumnsMode,
+                BindingContext = new BindingContext(),
+            };
             Vista.KeyDown += (s, e) => OnKeyDown(e);
             Vista.DoubleClick += (s, e) => OnDoubleClick(e);
             Vista.CellBeginEdit += Vista_CellBeginEdit;
@@ -392,6 +401,10 @@ namespace Infragistics.Win.UltraWinGrid
                 for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++) InitializeRow?.Invoke(this, new InitializeRowEventArgs(Rows[i]));
             };
             Vista.DataError += (s, e) => { e.ThrowException = false; };
+            Controls.Add(Vista);
+            if (anterior == null) return;
+            Controls.Remove(anterior);
+            anterior.Dispose();
         }
 
         public UltraGridLayout DisplayLayout { get; }
@@ -447,9 +460,7 @@ namespace Infragistics.Win.UltraWinGrid
             _enlazando = true;
             try
             {
-                Vista.DataSource = null;
-                Vista.Columns.Clear();
-                Vista.AutoGenerateColumns = false;
+                CrearVista();
                 if (Tabla != null)
                     foreach (DataColumn c in Tabla.Columns)
                         Vista.Columns.Add(c.DataType == typeof(bool)

@@ -110,13 +110,23 @@ namespace MdlSeguridad.Tests
             return codigos;
         }
 
+        static IEnumerable<Control> Todos(Control padre)
+        {
+            foreach (Control hijo in padre.Controls)
+            {
+                yield return hijo;
+                foreach (var nieto in Todos(hijo)) yield return nieto;
+            }
+        }
+
         public static string Estado(Form pantalla) => Control<Control>(pantalla, "stb_mensages").Text;
 
         /// <summary>
-        /// Runs the action and answers each message box or dialog it opens with the given results,
-        /// in order (the last one repeats); returns the texts the boxes showed.
+        /// Runs the action and answers each message box or dialog it opens with the given answers,
+        /// in order (the last one repeats): a DialogResult, or for a file dialog the path to open.
+        /// Returns the texts the boxes showed.
         /// </summary>
-        public static List<string> Responder(Action accion, params DialogResult[] respuestas)
+        public static List<string> Responder(Action accion, params object[] respuestas)
         {
             var textos = new List<string>();
             var abiertas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -128,7 +138,14 @@ namespace MdlSeguridad.Tests
                     if (abiertas.Contains(f) || !f.Modal) continue;
                     var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     textos.Add(campo != null ? (string)campo.GetValue(f) : f.Text);
-                    f.DialogResult = respuestas[Math.Min(textos.Count - 1, respuestas.Length - 1)];
+                    var respuesta = respuestas[Math.Min(textos.Count - 1, respuestas.Length - 1)];
+                    if (respuesta is string)
+                    {
+                        foreach (var nombre in Todos(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList))
+                            nombre.Text = (string)respuesta;
+                        Todos(f).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                    }
+                    else f.DialogResult = (DialogResult)respuesta;
                 }
             };
             reloj.Start();
