@@ -362,6 +362,7 @@ namespace Infragistics.Win.UltraWinGrid
         private DataRow _filaActualGuardada;
         private object _dataSource;
         private bool _enlazando;
+        private bool _enCellChange;
 
         public UltraGrid()
         {
@@ -552,19 +553,20 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>An edit the user commits raises CellChange; values the code writes do not.</summary>
         private void Vista_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (EscribiendoCodigo || _enlazando || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            if (EscribiendoCodigo || _enlazando || _enCellChange || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var celda = CeldaDe(e.RowIndex, e.ColumnIndex);
             var dataRow = Rows[e.RowIndex].DataRow;
             if (!celda.Column.Enlazada && dataRow != null)
                 ValoresLibres[Tuple.Create(dataRow, celda.Column.Key.ToUpperInvariant())] = Vista.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-            CellChange?.Invoke(this, new CellEventArgs(celda));
+            _enCellChange = true;
+            try { CellChange?.Invoke(this, new CellEventArgs(celda)); }
+            finally { _enCellChange = false; }
         }
 
         /// <summary>Commits the edit in progress to the bound row.</summary>
         public void UpdateData()
         {
-            if (Vista.IsCurrentCellDirty) Vista.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            Vista.EndEdit();
+            if (Vista.IsCurrentCellInEditMode) Vista.EndEdit();
             if (Tabla != null)
                 foreach (DataRowView fila in Tabla.DefaultView) fila.EndEdit();
         }

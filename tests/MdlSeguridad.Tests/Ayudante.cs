@@ -123,7 +123,8 @@ namespace MdlSeguridad.Tests
 
         /// <summary>
         /// Runs the action and answers each message box or dialog it opens with the given answers,
-        /// in order (the last one repeats): a DialogResult, or for a file dialog the path to open.
+        /// in order (the last one repeats): a DialogResult, for a file dialog the path to open, or
+        /// what the user does on a dialog of the program's own.
         /// Returns the texts the boxes showed.
         /// </summary>
         public static List<string> Responder(Action accion, params object[] respuestas)
@@ -136,10 +137,13 @@ namespace MdlSeguridad.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (abiertas.Contains(f) || !f.Modal) continue;
+                    abiertas.Add(f);
                     var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     textos.Add(campo != null ? (string)campo.GetValue(f) : f.Text);
                     var respuesta = respuestas[Math.Min(textos.Count - 1, respuestas.Length - 1)];
-                    if (respuesta is string)
+                    if (respuesta is Action<Form>)
+                        f.BeginInvoke((Action)(() => ((Action<Form>)respuesta)(f)));
+                    else if (respuesta is string)
                     {
                         foreach (var nombre in Todos(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList))
                             nombre.Text = (string)respuesta;
