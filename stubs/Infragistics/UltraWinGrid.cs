@@ -439,10 +439,8 @@ namespace Infragistics.Win.UltraWinGrid
             set { _dataSource = value; Enlazar(); }
         }
 
-        public void DataBind()
-        {
-            if (Vista.DataSource != Tabla) Enlazar();
-        }
+        /// <summary>Setting DataSource already binds, so nothing is left to do here.</summary>
+        public void DataBind() { }
 
         private void Enlazar()
         {
