@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Linq;
@@ -33,38 +35,31 @@ namespace MdlSeguridad
         /// <summary>For each table, runs the procedure its TableName names once per row; the result sets come back.</summary>
         public DataSet Transaction(DataSet ds)
         {
+            return EnTransaccion(ds.Tables.Cast<DataTable>().Select(t => Tuple.Create(t.TableName, t)));
+        }
+
+        /// <summary>Runs the procedure once per row of the first table, deleted rows left out, in one transaction.</summary>
+        public void gu_mo_eli_proc(string procedimiento, DataSet ds)
+        {
+            EnTransaccion(new[] { Tuple.Create(procedimiento, ds.Tables[0]) });
+        }
+
+        /// <summary>Runs each procedure once per row of its table, deleted rows left out, in one transaction.</summary>
+        private DataSet EnTransaccion(IEnumerable<Tuple<string, DataTable>> trabajos)
+        {
             var resultado = new DataSet();
             using (var cn = new MySqlConnection(_cadenaConexion))
             {
                 cn.Open();
                 using (var tx = cn.BeginTransaction())
                 {
-                    foreach (DataTable tabla in ds.Tables)
-                        EjecutarFilas(cn, tx, tabla.TableName, tabla, resultado);
+                    foreach (var trabajo in trabajos)
+                        foreach (DataRow fila in trabajo.Item2.Rows.Cast<DataRow>().Where(f => f.RowState != DataRowState.Deleted))
+                            Ejecutar(cn, tx, trabajo.Item1, fila.ItemArray, resultado);
                     tx.Commit();
                 }
             }
             return resultado;
-        }
-
-        /// <summary>Runs the procedure once per row of the first table, deleted rows left out, in one transaction.</summary>
-        public void gu_mo_eli_proc(string procedimiento, DataSet ds)
-        {
-            using (var cn = new MySqlConnection(_cadenaConexion))
-            {
-                cn.Open();
-                using (var tx = cn.BeginTransaction())
-                {
-                    EjecutarFilas(cn, tx, procedimiento, ds.Tables[0], new DataSet());
-                    tx.Commit();
-                }
-            }
-        }
-
-        private static void EjecutarFilas(MySqlConnection cn, MySqlTransaction tx, string procedimiento, DataTable tabla, DataSet resultado)
-        {
-            foreach (DataRow fila in tabla.Rows.Cast<DataRow>().Where(f => f.RowState != DataRowState.Deleted))
-                Ejecutar(cn, tx, procedimiento, fila.ItemArray, resultado);
         }
 
         private static void Ejecutar(MySqlConnection cn, MySqlTransaction tx, string procedimiento, object[] valores, DataSet resultado)
