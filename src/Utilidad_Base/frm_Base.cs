@@ -17,7 +17,7 @@ namespace Utilidad_Base
             Bloqueo, Editar, Consultado, Limpiar, Detallado, Consultar
         }
 
-        /// <summary>Name of the last tool clicked other than Guardar.</summary>
+        /// <summary>Name of the last tool clicked other than Guardar, or "Nuevo" once AccionesBloqueo puts the form in the Nuevo state.</summary>
         public string Accion { get; private set; } = string.Empty;
         public AccionEnum AccionVar { get; private set; }
         /// <summary>When true, AccionesBloqueo also locks and unlocks the grids.</summary>
@@ -105,6 +105,7 @@ namespace Utilidad_Base
         protected void AccionesBloqueo(Control.ControlCollection controles, AccionEnum accion)
         {
             AccionVar = accion;
+            if (accion == AccionEnum.Nuevo) Accion = "Nuevo";
             bool nuevo = accion == AccionEnum.Nuevo || accion == AccionEnum.Bloqueo || accion == AccionEnum.Limpiar;
             bool modificar = accion == AccionEnum.Modificar || accion == AccionEnum.Modificacion || accion == AccionEnum.Editar;
             Bloquear(controles, !(nuevo || modificar));

@@ -51,6 +51,17 @@ namespace MdlSeguridad.Tests
         }
 
         [Fact]
+        public void GuardaUnUsuarioEscritoAlAbrirLaPantalla()
+        {
+            Escribir("txt_usuario", "DIRECTO");
+            Escribir("txt_clave", "CLAVE9");
+            Escribir("txt_apellidop", "ROJAS");
+            Escribir("txt_nombre1", "PEDRO");
+            Herramienta(_pantalla, "Guardar");
+            Assert.Equal(1L, Escalar("SELECT COUNT(*) FROM SEGURI_USUARIO WHERE seguri_codigo = 'DIRECTO'"));
+        }
+
+        [Fact]
         public void GuardarSinPrimerNombreLoPideYNoGuarda()
         {
             Herramienta(_pantalla, "Nuevo");
