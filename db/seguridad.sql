@@ -42,7 +42,7 @@ CREATE TABLE SEGURI_EMPRESA (
   seguri_correo          VARCHAR(100) NOT NULL,
   seguri_ruc             VARCHAR(20)  NOT NULL,
   seguri_estado          BOOLEAN      NOT NULL DEFAULT 1,
-  seguri_imagen          LONGBLOB     NULL,
+  seguri_imagen          LONGBLOB     NOT NULL,
   seguri_pie             VARCHAR(500) NULL
 );
 
@@ -51,7 +51,7 @@ CREATE TABLE SEGURI_METODOTRABAJO (
   seguri_empresa   VARCHAR(4)   NOT NULL,
   seguri_codigo    INT          NOT NULL,
   seguri_sucursal  VARCHAR(100) NOT NULL,
-  seguri_direccion VARCHAR(200) NOT NULL,
+  seguri_direccion VARCHAR(200) NULL,
   seguri_telefono1 VARCHAR(20)  NULL,
   seguri_telefono2 VARCHAR(20)  NULL,
   seguri_celular   VARCHAR(20)  NULL,

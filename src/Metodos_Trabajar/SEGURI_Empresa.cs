@@ -322,19 +322,21 @@ namespace MdlSeguridad.Metodos_Trabajar
                 reader2 = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read);
                 // create a BinaryReader object by giving the file stream as parameter
                 BinaryReader brdr = new BinaryReader(reader2);
-                // get the image as byte array from the specified file using the ReadBytes() method of the BinaryReader.
-                image = brdr.ReadBytes((int)reader2.Length);
+                // get the image as byte array from the specified file using the ReadBytes() method of the BinaryReader;
+                // it replaces the image field only when the file is accepted.
+                byte[] leido = brdr.ReadBytes((int)reader2.Length);
 
                 brdr.Close();
                 reader2.Close();
                 // The limit is 1,100,000 bytes, which is about 1.05 MB. A 1,200,000-byte file is
-                // refused and is not previewed.
-                if (image.Length > 1100000)
+                // refused, is not previewed and leaves the previous logo in place.
+                if (leido.Length > 1100000)
                 {
                     MessageBox.Show("Por favor verifique que la imagen seleccionada no sobre pase el tamaño permitido", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
+                    image = leido;
                     picImagen.Image = Image.FromFile(dlg.FileName);
                     ArchivoImagen = dlg.FileName;
                 }

@@ -93,5 +93,23 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             set { Controls.Add(value.Barra); }
         }
+
+        /// <summary>
+        /// A toolbar stays in front of the controls placed by hand over it, whatever order the
+        /// designer gave them; docked controls keep their order, which lays them out.
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            foreach (Control hermano in Parent.Controls)
+            {
+                if (Parent.Controls.GetChildIndex(hermano) >= Parent.Controls.GetChildIndex(this)) break;
+                if (hermano.Dock == DockStyle.None && hermano.Bounds.IntersectsWith(Bounds))
+                {
+                    Parent.Controls.SetChildIndex(this, Parent.Controls.GetChildIndex(hermano));
+                    break;
+                }
+            }
+        }
     }
 }

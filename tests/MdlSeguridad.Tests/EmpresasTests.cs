@@ -83,14 +83,35 @@ namespace MdlSeguridad.Tests
         }
 
         [Fact]
-        public void UnLogoDemasiadoGrandeSeRechazaSinMostrarlo()
+        public void UnLogoDemasiadoGrandeSeRechazaYQuedaElAnterior()
         {
+            EscribirEmpresa();
+            Escribir("txt_pie", "PIE");
+            var logo = Logo(20);
+            Examinar(logo);
+            Herramienta(_pantalla, "Guardar");
+            Herramienta(_pantalla, "Buscar");
+            ElegirEnBusqueda(0);
+            Herramienta(_pantalla, "Modificar");
+
             var grande = Path.Combine(Path.GetTempPath(), "grande.png");
             File.WriteAllBytes(grande, new byte[1100001]);
             var avisos = Examinar(grande, DialogResult.OK);
             Assert.Equal(2, avisos.Count);
             Assert.StartsWith("Por favor verifique", avisos[1]);
-            Assert.Null(Control<UltraPictureBox>(_pantalla, "picImagen").Image);
+            Herramienta(_pantalla, "Guardar");
+            Assert.Equal(File.ReadAllBytes(logo), (byte[])Escalar("SELECT seguri_imagen FROM SEGURI_EMPRESA WHERE seguri_codigo = '0001'"));
+        }
+
+        [Fact]
+        public void GuardarSinLogoSeRechazaYNoGuarda()
+        {
+            EscribirEmpresa();
+            Escribir("txt_pie", "PIE");
+            var avisos = Responder(() => Herramienta(_pantalla, "Guardar"), DialogResult.OK);
+            Assert.Contains("seguri_imagen", Assert.Single(avisos));
+            Assert.Equal(0L, Escalar("SELECT COUNT(*) FROM SEGURI_EMPRESA"));
+            Assert.Equal("0001", Control<Control>(_pantalla, "txt_codigo").Text);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace MdlSeguridad.Tests
         public MetodosTests()
         {
             ReiniciarBase();
-            Ejecutar(@"INSERT INTO SEGURI_EMPRESA VALUES ('0001', NOW(), 'ACME', 'ACME SA', 'A@ACME.COM', '20123456789', 1, NULL, 'PIE');
+            Ejecutar(@"INSERT INTO SEGURI_EMPRESA VALUES ('0001', NOW(), 'ACME', 'ACME SA', 'A@ACME.COM', '20123456789', 1, X'89', 'PIE');
                 INSERT INTO SEGURI_METODOTRABAJO VALUES ('0001', 1, 'LIMA', 'AV. UNO 1', '111', NULL, NULL, NULL), ('0001', 5, 'CUSCO', 'AV. DOS 2', '222', NULL, NULL, NULL)");
             _pantalla = Abrir<SEGURI_Metodo>("Métodos de Trabajo", "Métodos de Trabajo");
             _grid = Control<UltraGrid>(_pantalla, "uwgGen");
@@ -59,6 +59,16 @@ namespace MdlSeguridad.Tests
             Responder(() => Herramienta(_pantalla, "Eliminar"), DialogResult.Yes);
             Assert.Equal(0L, Escalar("SELECT COUNT(*) FROM SEGURI_METODOTRABAJO WHERE seguri_codigo = 1"));
             Assert.Equal(new[] { "CUSCO", "AREQUIPA" }, Sucursales());
+        }
+
+        [Fact]
+        public void GuardaUnMetodoSinDireccion()
+        {
+            ElegirEmpresa();
+            Herramienta(_pantalla, "Nuevo");
+            Assert.True(Escribir(_grid, 2, 3, "TACNA"));
+            Assert.Empty(Responder(() => Herramienta(_pantalla, "Guardar"), DialogResult.OK));
+            Assert.Equal(1L, Escalar("SELECT COUNT(*) FROM SEGURI_METODOTRABAJO WHERE seguri_sucursal = 'TACNA' AND seguri_direccion IS NULL"));
         }
 
         [Fact]
