@@ -168,9 +168,9 @@ END //
 CREATE PROCEDURE SEGURI_USUARIO_CS(IN p_campo VARCHAR(2), IN p_valor VARCHAR(110))
 BEGIN
   SELECT seguri_codigo AS CODIGO,
-    TRIM(CONCAT_WS(' ', seguri_apellidop, seguri_apellidom, seguri_nombre1, seguri_nombre2)) AS DESCRIPCION
+    TRIM(CONCAT_WS(' ', NULLIF(seguri_apellidop, ''), NULLIF(seguri_apellidom, ''), NULLIF(seguri_nombre1, ''), NULLIF(seguri_nombre2, ''))) AS DESCRIPCION
   FROM SEGURI_USUARIO
-  WHERE IF(p_campo = '1', CONCAT_WS(' ', seguri_apellidop, seguri_apellidom, seguri_nombre1, seguri_nombre2), seguri_codigo) LIKE p_valor
+  WHERE IF(p_campo = '1', CONCAT_WS(' ', NULLIF(seguri_apellidop, ''), NULLIF(seguri_apellidom, ''), NULLIF(seguri_nombre1, ''), NULLIF(seguri_nombre2, '')), seguri_codigo) LIKE p_valor
   ORDER BY seguri_codigo;
 END //
 
@@ -294,7 +294,7 @@ BEGIN
     SELECT seguri_codigo AS GRUPO, seguri_descripcion AS DESCRIPCION FROM SEGURI_GRUPO ORDER BY seguri_codigo;
   ELSEIF p_modo = 4 THEN
     SELECT g.seguri_codigo AS GRUPO, g.seguri_descripcion AS DESCRIPCION, u.seguri_codigo AS USUARIO,
-      TRIM(CONCAT_WS(' ', u.seguri_apellidop, u.seguri_apellidom, u.seguri_nombre1, u.seguri_nombre2)) AS NOMBRE,
+      TRIM(CONCAT_WS(' ', NULLIF(u.seguri_apellidop, ''), NULLIF(u.seguri_apellidom, ''), NULLIF(u.seguri_nombre1, ''), NULLIF(u.seguri_nombre2, ''))) AS NOMBRE,
       u.seguri_estado AS ESTADO
     FROM SEGURI_USUXGRUPO x
     JOIN SEGURI_GRUPO g ON g.seguri_codigo = x.seguri_grupo

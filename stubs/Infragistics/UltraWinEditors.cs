@@ -38,7 +38,11 @@ namespace Infragistics.Win.UltraWinEditors
 
         public void DataBind() { SelectedIndex = -1; }
 
-        public override void ResetText() { SelectedIndex = -1; base.ResetText(); }
+        /// <summary>
+        /// Leaves no row chosen. On a bound list Mono's binding turns a first -1 into the first row
+        /// (the list's position cannot be -1); from there a second -1 clears the choice.
+        /// </summary>
+        public override void ResetText() { SelectedIndex = -1; SelectedIndex = -1; base.ResetText(); }
 
         protected override void OnDataSourceChanged(System.EventArgs e) { base.OnDataSourceChanged(e); SelectedIndex = -1; }
         protected override void OnValueMemberChanged(System.EventArgs e) { base.OnValueMemberChanged(e); SelectedIndex = -1; }

@@ -18,15 +18,17 @@ namespace MdlSeguridad.Tests
                 INSERT INTO SEGURI_USUXGRUPO VALUES ('JEFE', 'ADM'), ('EVA', 'VEN'), ('JEFE', 'VEN')");
         }
 
-        /// <summary>Presses Imprimir and reads the preview: its labels and the first column of its rows.</summary>
-        private static (string[] etiquetas, string[] grupos) Imprimir(Form pantalla)
+        /// <summary>Presses Imprimir and reads the preview: its labels and the GRUPO and NOMBRE columns of its rows.</summary>
+        private static (string[] etiquetas, string[] grupos, string[] nombres) Imprimir(Form pantalla)
         {
             Herramienta(pantalla, "Imprimir");
             var vista = Application.OpenForms.Cast<Form>().Last(f => f.Name == "VistaPrevia");
             var etiquetas = Control<Control>(vista, "Cabecera").Controls.Cast<Control>().Select(c => c.Text).ToArray();
-            var grupos = Control<DataGridView>(vista, "Detalle").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GRUPO"].Value.ToString()).ToArray();
+            var filas = Control<DataGridView>(vista, "Detalle").Rows.Cast<DataGridViewRow>();
+            var grupos = filas.Select(r => r.Cells["GRUPO"].Value.ToString()).ToArray();
+            var nombres = filas.Select(r => r.Cells["NOMBRE"].Value.ToString()).ToArray();
             vista.Dispose();
-            return (etiquetas, grupos);
+            return (etiquetas, grupos, nombres);
         }
 
         private static void ElegirGrupo(Form pantalla, string grupo)
@@ -50,6 +52,11 @@ namespace MdlSeguridad.Tests
             var uno = Imprimir(pantalla);
             Assert.Equal("BASADO EN UN GRUPO DETERMINADO", uno.etiquetas[1]);
             Assert.Equal(new[] { "VEN" }, uno.grupos);
+
+            Control<UltraCheckEditor>(pantalla, "chk_todos_grupos").Checked = true;
+            var otraVez = Imprimir(pantalla);
+            Assert.Equal("BASADO EN TODOS LOS GRUPOS", otraVez.etiquetas[1]);
+            Assert.Equal(new[] { "ADM", "ADM", "VEN" }, otraVez.grupos);
         }
 
         [Fact]
@@ -59,6 +66,7 @@ namespace MdlSeguridad.Tests
             var todos = Imprimir(pantalla);
             Assert.Equal(new[] { "LISTADO DE USUARIOS POR GRUPO", "BASADO EN TODOS LOS GRUPOS", "ADMIN" }, todos.etiquetas);
             Assert.Equal(new[] { "ADM", "VEN", "VEN" }, todos.grupos);
+            Assert.Equal(new[] { "PEREZ ANA", "RUIZ EVA", "PEREZ ANA" }, todos.nombres);
 
             ElegirGrupo(pantalla, "ADM");
             var uno = Imprimir(pantalla);
