@@ -38,6 +38,15 @@ namespace MdlSeguridad.Tests
 
         private void Pulsar(string boton, params object[] respuestas) => Responder(() => Control<SimpleButton>(_pantalla, boton).PerformClick(), respuestas);
 
+        /// <summary>Combines into the test's folder (the folder dialog starts in the working folder) and answers whether to open the result.</summary>
+        private void Combinar(DialogResult abrir)
+        {
+            var anterior = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = _carpeta;
+            try { Pulsar("btnCombinar", DialogResult.OK, abrir); }
+            finally { Environment.CurrentDirectory = anterior; }
+        }
+
         [Fact]
         public void CombinaLosArchivosListadosEnSuOrden()
         {
@@ -50,12 +59,19 @@ namespace MdlSeguridad.Tests
             Pulsar("btnEliminar");
             Assert.Equal(2, vista.Rows.Count);
 
-            var anterior = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = _carpeta;
-            try { Pulsar("btnCombinar", DialogResult.OK, DialogResult.No); }
-            finally { Environment.CurrentDirectory = anterior; }
+            Combinar(DialogResult.No);
             var resultado = Directory.GetFiles(_carpeta, "MergeFiles_*.pdf").Single();
             using (var documento = PdfReader.Open(resultado, PdfDocumentOpenMode.Import)) Assert.Equal(4, documento.PageCount);
+        }
+
+        [Fact]
+        public void AbrirElArchivoCombinadoDejaElProgramaYVaciaLaLista()
+        {
+            Pulsar("btnAgregar", Pdf("uno", 1));
+            Pulsar("btnAgregar", Pdf("dos", 1));
+            Combinar(DialogResult.Yes);
+            Assert.Contains(_pantalla.MdiParent, Application.OpenForms.Cast<Form>());
+            Assert.Equal(0, ((DataGridView)Control<Control>(_pantalla, "gcArchivos").Controls[0]).Rows.Count);
         }
 
         [Fact]
