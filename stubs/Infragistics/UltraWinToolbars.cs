@@ -96,7 +96,8 @@ namespace Infragistics.Win.UltraWinToolbars
 
         /// <summary>
         /// A toolbar stays in front of the controls placed by hand over it, whatever order the
-        /// designer gave them; docked controls keep their order, which lays them out.
+        /// designer gave them: it moves just in front of the frontmost one it overlaps. When none
+        /// overlaps it, it keeps its place, and so does the order that lays out docked controls.
         /// </summary>
         protected override void OnCreateControl()
         {
