@@ -51,16 +51,20 @@ namespace MdlSeguridad.Mantenimientos
                 _ds.AcceptChanges();
                 foreach (UltraGridRow v in selec.Rows)
                     v.Cells[2].Value = "ELIMINAR";
+                uwgGen.UpdateData();
 
                 // The rows are deleted from the grid only after the delete call returns; if it
-                // throws, the flag is set so BeforeRowsDeleted cancels the grid deletion.
-                _guMoEliProc.Invoke("SEGURI_GRUPO_AME", _ds);
+                // throws, the marks are undone, the flag is set so BeforeRowsDeleted cancels the
+                // grid deletion, and the error goes on to the caller.
+                _guMoEliProc.Invoke("SEGURI_GRUPO_AME", _ds.GetChanges());
                 uwgGen.DeleteSelectedRows();
             }
             catch (Exception ex)
             {
                 _cancelarDelPorTeclado = true;
+                _ds.RejectChanges();
                 mensaje(ex.ToString());
+                throw;
             }
         }
 

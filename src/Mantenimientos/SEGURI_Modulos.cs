@@ -47,16 +47,20 @@ namespace MdlSeguridad.Mantenimientos
         {
             try
             {
+                // AcceptChanges runs before the marks, so only the rows marked ELIMINAR reach the
+                // handler and pending new or edited rows wait for Guardar.
+                ds.AcceptChanges();
                 foreach (UltraGridRow ugr in uwgGen.Selected.Rows)
                     ugr.Cells[5].Value = "ELIMINAR";
+                uwgGen.UpdateData();
                 // The ELIMINAR marks must reach the handler while the rows are still in the
                 // DataSet; only after it returns are they removed from the grid. If the handler
-                // throws, the flag makes BeforeRowsDeleted cancel the removal, so the grid keeps
-                // the rows.
-                gu_mo_eli_proc("SEGURI_MODULO_AME", ds);
+                // throws, the marks are undone and the flag makes BeforeRowsDeleted cancel the
+                // removal, so the grid keeps the rows.
+                gu_mo_eli_proc("SEGURI_MODULO_AME", ds.GetChanges());
                 uwgGen.DeleteSelectedRows();
             }
-            catch (Exception e) { CancelarDelPorTeclado = true; throw e; }
+            catch (Exception e) { CancelarDelPorTeclado = true; ds.RejectChanges(); throw e; }
             
         }
 

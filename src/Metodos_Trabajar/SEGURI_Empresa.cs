@@ -273,7 +273,7 @@ namespace MdlSeguridad.Metodos_Trabajar
                     txt_pie.Text = Dr_Datos["seguri_pie"].ToString();
                     // The stored bytes are kept in the image field so that a later save resends
                     // the same logo even if Examinar is never pressed.
-                    image = (byte[])ds.Tables[0].Rows[0]["seguri_imagen"];
+                    image = ds.Tables[0].Rows[0]["seguri_imagen"] as byte[];
                     MemoryStream buff = new MemoryStream(image);
                     Image image2 = Image.FromStream(buff);
                     picImagen.Image = image2;
@@ -336,9 +336,18 @@ namespace MdlSeguridad.Metodos_Trabajar
                 }
                 else
                 {
-                    image = leido;
-                    picImagen.Image = Image.FromFile(dlg.FileName);
-                    ArchivoImagen = dlg.FileName;
+                    // The preview is made from the bytes read, so the file is not held open; a
+                    // file that is no image is refused like an oversized one.
+                    try
+                    {
+                        picImagen.Image = Image.FromStream(new MemoryStream(leido));
+                        image = leido;
+                        ArchivoImagen = dlg.FileName;
+                    }
+                    catch (ArgumentException)
+                    {
+                        MessageBox.Show("Por favor verifique que el archivo seleccionado sea una imagen", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
             }
         }

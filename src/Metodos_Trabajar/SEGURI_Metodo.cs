@@ -49,25 +49,26 @@ namespace MdlSeguridad.Metodos_Trabajar
 
         /// <summary>
         /// Sets the row-state column (index 9, the "DATO" column added on load) to "ELIMINAR" on
-        /// each selected row, then sends the whole table to the AME procedure, which reads that
+        /// each selected row, then sends those rows alone to the AME procedure, which reads that
         /// marker per row. The grid rows are removed only after the procedure call returns without
-        /// throwing.
+        /// throwing; if it throws, the marks are undone.
         /// </summary>
         private void eliminar()
         {
             try
             {
+                // AcceptChanges runs before the marks, so the marked rows are the only changes in
+                // ds and pending new or edited rows wait for Guardar. Rows already removed from the
+                // grid are absent from ds, so they are not sent again.
+                ds.AcceptChanges();
                 foreach (UltraGridRow row in uwgGen.Selected.Rows)
                 {
                     row.Cells[9].Value = "ELIMINAR";
                     row.Activate();
                 }
+                uwgGen.UpdateData();
                 DataSet D = new DataSet();
-                // AcceptChanges runs before the copy, so every row in D is Unchanged and the
-                // procedure must go by the DATO value, not by DataRowState. Rows already removed
-                // from the grid are absent from ds, so they are not sent again.
-                ds.AcceptChanges();
-                D = ds.Copy();
+                D = ds.GetChanges();
 
                 // The trade-name column is display-only and is dropped from the copy before it
                 // reaches the procedure. If the query stops returning it, Remove throws and
@@ -81,6 +82,7 @@ namespace MdlSeguridad.Metodos_Trabajar
                 // A failed save leaves this flag set, so BeforeRowsDeleted cancels the grid
                 // deletion and the rows stay visible.
                 CancelarDelPorTeclado = true;
+                ds.RejectChanges();
                 throw ex;
             }
         }

@@ -81,26 +81,39 @@ namespace MdlSeguridad.Permisos
 
                 DevExpress.Pdf.PdfDocumentProcessor _dpdfPricipal = new DevExpress.Pdf.PdfDocumentProcessor();
                 int contador = 0;
-                foreach (DataRow dr in _dt.Rows)
+                // A listed file that is gone or is no PDF stops the merge with a message, and the
+                // processor is released either way.
+                try
                 {
-                    // The output document is created once, before the first append; the empty-list
-                    // check above guarantees the name is set before saving.
-                    if (contador == 0)
+                    foreach (DataRow dr in _dt.Rows)
                     {
-                        // The folder path gets a trailing separator before GetDirectoryName, so a
-                        // path with or without one yields the same folder. The name stamps day,
-                        // month, year, hour, minute and second, so two merges in the same second
-                        // target the same file.
-                        nombreArchivo = System.IO.Path.GetDirectoryName(ruta + @"\") + string.Format(@"\MergeFiles_{0:ddMMyyyyHHmmss}.pdf", DateTime.Now);
-                        _dpdfPricipal.CreateEmptyDocument(nombreArchivo);
+                        // The output document is created once, before the first append; the empty-list
+                        // check above guarantees the name is set before saving.
+                        if (contador == 0)
+                        {
+                            // The folder path gets a trailing separator before GetDirectoryName, so a
+                            // path with or without one yields the same folder. The name stamps day,
+                            // month, year, hour, minute and second, so two merges in the same second
+                            // target the same file.
+                            nombreArchivo = System.IO.Path.GetDirectoryName(ruta + @"\") + string.Format(@"\MergeFiles_{0:ddMMyyyyHHmmss}.pdf", DateTime.Now);
+                            _dpdfPricipal.CreateEmptyDocument(nombreArchivo);
+                        }
+                        // Pages are read from the file on disk, not from the stored bytes, so each
+                        // file must still exist at merge time. Row order sets page order.
+                        _dpdfPricipal.AppendDocument(dr["ruta"].ToString());
+                        contador++;
                     }
-                    // Pages are read from the file on disk, not from the stored bytes, so each
-                    // file must still exist at merge time. Row order sets page order.
-                    _dpdfPricipal.AppendDocument(dr["ruta"].ToString());
-                    contador++;
+                    _dpdfPricipal.SaveDocument(nombreArchivo);
                 }
-                _dpdfPricipal.SaveDocument(nombreArchivo);
-                _dpdfPricipal.Dispose();
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Administrador", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                finally
+                {
+                    _dpdfPricipal.Dispose();
+                }
 
                 if (MessageBox.Show("Se ha creado el archivo en la siguiente ruta " + nombreArchivo + "\n¿Desea abrir el archivo?", "Administrador", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 Utilidad.Conversiones.MostrarArchivo("pdf", nombreArchivo);

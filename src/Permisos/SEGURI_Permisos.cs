@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
@@ -64,23 +65,24 @@ namespace MdlSeguridad.Permisos
         #region//Metodos Privados
         /// <summary>
         /// Marks every selected row "ELIMINAR" in the hidden last column, sends a reshaped copy of
-        /// the whole table to SEGURI_PANTXGRUPO_AME, and only then removes the rows from the grid.
-        /// If anything throws, CancelarDelPorTeclado is set so the BeforeRowsDeleted handler
-        /// cancels the grid deletion and the rows stay visible.
+        /// those rows to SEGURI_PANTXGRUPO_AME, and only then removes the rows from the grid.
+        /// If anything throws, the marks are undone and CancelarDelPorTeclado is set so the
+        /// BeforeRowsDeleted handler cancels the grid deletion and the rows stay visible.
         /// </summary>
         private void eliminar()
         {
             try
             {
+                // Accepted before the marks, so the marked rows are the only changes in ds and
+                // rows added or edited since the load wait for Guardar.
+                ds.AcceptChanges();
+
                 Selected s = uwgGen.Selected;
                 foreach (UltraGridRow r in s.Rows)
                     r.Cells[10].Value = "ELIMINAR";
 
-                // Commits the marks into ds so the copy below carries them as current values.
-                ds.AcceptChanges();
-
                 DataSet dt1 = new DataSet();
-                dt1 = ds.Copy();
+                dt1 = ds.GetChanges();
 
                 // Keys are read from the grid layout, not from dt1, so removing columns from dt1
                 // never shifts these indexes. Pantalla (0), the rights (5 to 8), column 9 and Dato
@@ -115,6 +117,7 @@ namespace MdlSeguridad.Permisos
             catch (Exception ex)
             {
                 CancelarDelPorTeclado = true;
+                ds.RejectChanges();
                 throw ex;
             }
 
@@ -393,14 +396,14 @@ namespace MdlSeguridad.Permisos
         }
         /// <summary>
         /// Returns false when the code already appears in ds. Rows added through the grid are in ds
-        /// too, so the same screen is never listed twice. Null codes are ignored.
+        /// too, so the same screen is never listed twice. Null codes and deleted rows are ignored.
         /// </summary>
         private bool validar_pantallas(string codigo)
         {
             bool va = true;
             foreach (DataRow row in ds.Tables[0].Rows)
             {
-                if (row[0] != DBNull.Value)
+                if (row.RowState != DataRowState.Deleted && row[0] != DBNull.Value)
                 {
                     if (row[0].ToString() == codigo && va == true)
                     {
@@ -469,8 +472,8 @@ namespace MdlSeguridad.Permisos
                         else
                         {
                             // When a leaf is unchecked, the ancestors are cleared only if none of
-                            // its siblings is still checked. Only the immediate parent's children
-                            // are counted.
+                            // its siblings is still checked, up to the first ancestor that still
+                            // has a checked child.
                             int checkedchild = 0; // los hijos están marcados o no
                             int cont = 0; // recorre todos los Hijos
                             TreeNode treeNodePadre = e.Node.Parent;
@@ -486,6 +489,7 @@ namespace MdlSeguridad.Permisos
                                 {
                                     treeNodePadre.Checked = false;
                                     treeNodePadre = treeNodePadre.Parent;
+                                    if (treeNodePadre != null && treeNodePadre.Nodes.Cast<TreeNode>().Any(n => n.Checked)) break;
                                 }
                         }
                     }

@@ -18,7 +18,7 @@ namespace MdlSeguridad.Tests
         /// <summary>Leaves the database with only this module's own rows.</summary>
         public static void ReiniciarBase()
         {
-            Ejecutar(@"DELETE FROM SEGURI_GRUPO; DELETE FROM SEGURI_USUARIO; DELETE FROM SEGURI_USUXGRUPO;
+            Ejecutar(@"DROP TRIGGER IF EXISTS fallo_al_borrar; DELETE FROM SEGURI_GRUPO; DELETE FROM SEGURI_USUARIO; DELETE FROM SEGURI_USUXGRUPO;
                 DELETE FROM SEGURI_EMPRESA; DELETE FROM SEGURI_METODOTRABAJO; DELETE FROM SEGURI_PANTXGRUPO;
                 DELETE FROM SEGURI_APROB_MODXGRUPO; DELETE FROM SOL_SEGURI_AUTORIZACIONES;
                 DELETE FROM SEGURI_MODULO WHERE seguri_codigo <> 1;");
@@ -94,6 +94,30 @@ namespace MdlSeguridad.Tests
             var vista = (DataGridView)grid.Controls[0];
             vista.ClearSelection();
             foreach (int f in filas) vista.Rows[f].Selected = true;
+        }
+
+        /// <summary>Presses the Delete key on the grid.</summary>
+        public static void Suprimir(Control grid)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid.Controls[0], new object[] { new KeyEventArgs(Keys.Delete) });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Deletes a row with the Delete key while deletes on the table fail, as a database error
+        /// would, then another row once they work again; returns the status the failed one left.
+        /// </summary>
+        public static string BorrarTrasUnBorradoFallido(Control grid, string tabla, int fallida, int borrada)
+        {
+            Ejecutar("CREATE TRIGGER fallo_al_borrar BEFORE DELETE ON " + tabla + " FOR EACH ROW SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Base no disponible'");
+            Seleccionar(grid, fallida);
+            Responder(() => Suprimir(grid), DialogResult.Yes);
+            var estado = Estado(grid.FindForm());
+            Ejecutar("DROP TRIGGER fallo_al_borrar");
+            Seleccionar(grid, borrada);
+            Responder(() => Suprimir(grid), DialogResult.Yes);
+            return estado;
         }
 
         /// <summary>Double-clicks a row of the open search window; returns the codes it listed.</summary>

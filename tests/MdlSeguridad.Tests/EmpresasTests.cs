@@ -83,7 +83,7 @@ namespace MdlSeguridad.Tests
         }
 
         [Fact]
-        public void UnLogoDemasiadoGrandeSeRechazaYQuedaElAnterior()
+        public void UnLogoDemasiadoGrandeONoImagenSeRechazaYQuedaElAnterior()
         {
             EscribirEmpresa();
             Escribir("txt_pie", "PIE");
@@ -99,6 +99,11 @@ namespace MdlSeguridad.Tests
             var avisos = Examinar(grande, DialogResult.OK);
             Assert.Equal(2, avisos.Count);
             Assert.StartsWith("Por favor verifique", avisos[1]);
+            var texto = Path.Combine(Path.GetTempPath(), "logo.txt");
+            File.WriteAllText(texto, "no es una imagen");
+            avisos = Examinar(texto, DialogResult.OK);
+            Assert.Equal(2, avisos.Count);
+            Assert.Equal("Por favor verifique que el archivo seleccionado sea una imagen", avisos[1]);
             Herramienta(_pantalla, "Guardar");
             Assert.Equal(File.ReadAllBytes(logo), (byte[])Escalar("SELECT seguri_imagen FROM SEGURI_EMPRESA WHERE seguri_codigo = '0001'"));
         }

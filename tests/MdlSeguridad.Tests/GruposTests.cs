@@ -50,12 +50,25 @@ namespace MdlSeguridad.Tests
         public void LaTeclaSuprimirRespondidaNoNoBorraNada()
         {
             Seleccionar(_grid, 1);
-            var vista = (DataGridView)_grid.Controls[0];
-            var preguntas = Responder(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(vista, new object[] { new KeyEventArgs(Keys.Delete) }), DialogResult.No);
+            var preguntas = Responder(() => Suprimir(_grid), DialogResult.No);
             Assert.Equal(new[] { "¿Esta seguro que desea Eliminar?" }, preguntas);
             Assert.Equal(2L, Escalar("SELECT COUNT(*) FROM SEGURI_GRUPO"));
             Assert.Equal(new[] { "ADM", "VEN" }, Codigos());
+        }
+
+        [Fact]
+        public void BorrarAntesDeGuardarEnviaSoloLoBorradoYUnFalloNoSeDaPorHecho()
+        {
+            Herramienta(_pantalla, "Nuevo");
+            Assert.True(Escribir(_grid, 2, 0, "SUP"));
+            Assert.True(Escribir(_grid, 2, 1, "SUPERVISORES"));
+
+            Assert.Equal("Base no disponible", BorrarTrasUnBorradoFallido(_grid, "SEGURI_GRUPO", 1, 0));
+            Assert.Equal(new[] { "VEN", "SUP" }, Codigos());
+            Assert.Equal("VEN", Escalar("SELECT GROUP_CONCAT(seguri_codigo) FROM SEGURI_GRUPO"));
+
+            Assert.Empty(Responder(() => Herramienta(_pantalla, "Guardar"), DialogResult.OK));
+            Assert.Equal("SUP,VEN", Escalar("SELECT GROUP_CONCAT(seguri_codigo ORDER BY seguri_codigo) FROM SEGURI_GRUPO"));
         }
 
         [Fact]

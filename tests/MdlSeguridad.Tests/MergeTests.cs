@@ -75,6 +75,17 @@ namespace MdlSeguridad.Tests
         }
 
         [Fact]
+        public void UnArchivoQueYaNoEstaAvisaYNoCreaNada()
+        {
+            var uno = Pdf("uno", 1);
+            Pulsar("btnAgregar", uno);
+            File.Delete(uno);
+            Combinar(DialogResult.OK);
+            Assert.Empty(Directory.GetFiles(_carpeta));
+            Assert.Equal(1, ((DataGridView)Control<Control>(_pantalla, "gcArchivos").Controls[0]).Rows.Count);
+        }
+
+        [Fact]
         public void SinArchivosAvisaQueNoHayQueCombinar()
         {
             var avisos = Responder(() => Control<SimpleButton>(_pantalla, "btnCombinar").PerformClick(), DialogResult.OK);

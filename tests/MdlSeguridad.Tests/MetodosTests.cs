@@ -62,6 +62,20 @@ namespace MdlSeguridad.Tests
         }
 
         [Fact]
+        public void BorrarAntesDeGuardarEnviaSoloLoBorradoYUnFalloNoLoDeja()
+        {
+            ElegirEmpresa();
+            Herramienta(_pantalla, "Nuevo");
+            Assert.True(Escribir(_grid, 2, 3, "AREQUIPA"));
+
+            BorrarTrasUnBorradoFallido(_grid, "SEGURI_METODOTRABAJO", 1, 0);
+            Assert.Equal("CUSCO", Escalar("SELECT GROUP_CONCAT(seguri_sucursal) FROM SEGURI_METODOTRABAJO"));
+
+            Assert.Empty(Responder(() => Herramienta(_pantalla, "Guardar"), DialogResult.OK));
+            Assert.Equal("CUSCO,AREQUIPA", Escalar("SELECT GROUP_CONCAT(seguri_sucursal ORDER BY seguri_codigo) FROM SEGURI_METODOTRABAJO"));
+        }
+
+        [Fact]
         public void GuardaUnMetodoSinDireccion()
         {
             ElegirEmpresa();

@@ -38,5 +38,24 @@ namespace MdlSeguridad.Tests
             Assert.Equal(0L, Escalar("SELECT COUNT(*) FROM SEGURI_MODULO WHERE seguri_codigo = 8"));
             Assert.Equal(2, grid.Rows.Count);
         }
+
+        [Fact]
+        public void BorrarAntesDeGuardarEnviaSoloLoBorradoYUnFalloNoLoDeja()
+        {
+            ReiniciarBase();
+            Ejecutar("INSERT INTO SEGURI_MODULO VALUES (7, 'VENTAS', 'srv', 'ventas', 1), (9, 'COMPRAS', 'srv', 'compras', 1)");
+            var pantalla = Abrir<SEGURI_Modulos>("Mantenimientos", "Módulos");
+            var grid = Control<UltraGrid>(pantalla, "uwgGen");
+            Herramienta(pantalla, "Nuevo");
+            Assert.True(Escribir(grid, 3, 1, "CONTABILIDAD"));
+            Assert.True(Escribir(grid, 3, 2, "127.0.0.1"));
+            Assert.True(Escribir(grid, 3, 3, "conta"));
+
+            BorrarTrasUnBorradoFallido(grid, "SEGURI_MODULO", 1, 2);
+            Assert.Equal("1,7", Escalar("SELECT GROUP_CONCAT(seguri_codigo ORDER BY seguri_codigo) FROM SEGURI_MODULO"));
+
+            Assert.Empty(Responder(() => Herramienta(pantalla, "Guardar"), DialogResult.OK));
+            Assert.Equal("1,7,10", Escalar("SELECT GROUP_CONCAT(seguri_codigo ORDER BY seguri_codigo) FROM SEGURI_MODULO"));
+        }
     }
 }

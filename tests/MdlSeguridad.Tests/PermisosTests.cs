@@ -77,6 +77,24 @@ namespace MdlSeguridad.Tests
         }
 
         [Fact]
+        public void BorrarAntesDeGuardarEnviaSoloLoBorradoYNuevoSigueAgregando()
+        {
+            ElegirGrupoYModulo();
+            Marcar(_arbol.Nodes[1], true);
+            Herramienta(_pantalla, "Nuevo");
+            Assert.Equal(new[] { "M0101", "M02", "M0201", "M0202" }, Pantallas());
+
+            BorrarTrasUnBorradoFallido(_grid, "SEGURI_PANTXGRUPO", 0, 3);
+            Assert.Equal("M0101", Escalar("SELECT GROUP_CONCAT(seguri_pantalla) FROM SEGURI_PANTXGRUPO"));
+
+            Marcar(_arbol.Nodes[2].Nodes[0], true);
+            Assert.Empty(Responder(() => Herramienta(_pantalla, "Nuevo"), DialogResult.OK));
+            Assert.Equal(new[] { "M0101", "M02", "M0201", "M0202", "M03", "M0301" }, Pantallas());
+            Assert.Empty(Responder(() => Herramienta(_pantalla, "Guardar"), DialogResult.OK));
+            Assert.Equal(6L, Escalar("SELECT COUNT(*) FROM SEGURI_PANTXGRUPO"));
+        }
+
+        [Fact]
         public void MarcarUnaPantallaMarcaSusPadresYDesmarcarLaUltimaLosDesmarca()
         {
             ElegirGrupoYModulo();
