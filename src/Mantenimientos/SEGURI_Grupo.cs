@@ -59,11 +59,10 @@ namespace MdlSeguridad.Mantenimientos
                 _guMoEliProc.Invoke("SEGURI_GRUPO_AME", _ds.GetChanges());
                 uwgGen.DeleteSelectedRows();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 _cancelarDelPorTeclado = true;
                 _ds.RejectChanges();
-                mensaje(ex.ToString());
                 throw;
             }
         }
