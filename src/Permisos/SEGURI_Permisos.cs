@@ -287,8 +287,8 @@ namespace MdlSeguridad.Permisos
                 F.NumeroColumnaValorConsulta = 1;
 
                 // The second search value is a wildcard that is passed to the procedure as is.
-                object[] TamanoColum = { "0", "%" };
-                F.DatosBusqueda = TamanoColum;
+                object[] datosBusqueda = { "0", "%" };
+                F.DatosBusqueda = datosBusqueda;
                 F.Show();
             }
             catch (Exception ex)
@@ -369,9 +369,9 @@ namespace MdlSeguridad.Permisos
         /// Adds a grid row for a checked screen unless its code is already listed. The new row gets
         /// locked code and name cells, all rights set to false, and the tag "NUEVO".
         /// </summary>
-        private void buscar_checked(object db1, object db2)
+        private void buscar_checked(object codigo, object nombre)
         {
-            if (validar_pantallas(Convert.ToString(db1)))
+            if (validar_pantallas(Convert.ToString(codigo)))
             {
                 // AddNew appends a row at the end, so the new row is the last one (index t - 1).
                 uwgGen.DisplayLayout.Bands[0].AddNew();
@@ -379,8 +379,8 @@ namespace MdlSeguridad.Permisos
 
                 if (t > 0)
                 {
-                    uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[0].Value = db1;
-                    uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[1].Value = db2;
+                    uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[0].Value = codigo;
+                    uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[1].Value = nombre;
                     uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[0].Activation = Activation.NoEdit;
                     uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[1].Activation = Activation.NoEdit;
                     uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[5].Value = false;
@@ -644,8 +644,8 @@ namespace MdlSeguridad.Permisos
                 F.NumeroColumnaCampoConsulta = 0;
                 F.NumeroColumnaValorConsulta = 1;
 
-                object[] TamanoColum = { "0", "%" };
-                F.DatosBusqueda = TamanoColum;
+                object[] datosBusqueda = { "0", "%" };
+                F.DatosBusqueda = datosBusqueda;
                 F.Show();
 
             }
