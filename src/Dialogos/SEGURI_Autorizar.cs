@@ -97,9 +97,9 @@ namespace MdlSeguridad.Dialogos
 
         private void txtClave_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter (char 13) runs the same path as the Aceptar button; sender and args are unused
+            // Enter runs the same path as the Aceptar button; sender and args are unused
             // there, so passing null is fine.
-            if (e.KeyChar == 13) btnAceptar_Click(null, null);
+            if (e.KeyChar == (char)Keys.Enter) btnAceptar_Click(null, null);
         }
     }
 }

@@ -107,7 +107,7 @@ namespace MdlSeguridad.Mantenimientos
             try
             {
                 // Only the Delete key starts a deletion here; other keys fall through to the grid.
-                if (e.KeyValue != Convert.ToChar(Keys.Delete))
+                if (e.KeyCode != Keys.Delete)
                     return;
 
                 if (uwgGen.Selected == null)

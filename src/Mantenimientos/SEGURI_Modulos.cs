@@ -101,7 +101,7 @@ namespace MdlSeguridad.Mantenimientos
             {
                 // The Delete key goes through metEliminarFormaBase so the confirmation question is
                 // always asked.
-                if (e.KeyValue == Convert.ToChar(System.Windows.Forms.Keys.Delete))
+                if (e.KeyCode == System.Windows.Forms.Keys.Delete)
                     if (uwgGen.Selected != null)
                         if (uwgGen.Selected.Rows.Count > 0)
                             metEliminarFormaBase();

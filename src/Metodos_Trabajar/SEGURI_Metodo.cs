@@ -135,7 +135,7 @@ namespace MdlSeguridad.Metodos_Trabajar
             {
                 // The Delete key follows the same confirm and save path as the toolbar, and only
                 // when at least one row is selected.
-                if (e.KeyValue == Convert.ToChar(Keys.Delete))
+                if (e.KeyCode == Keys.Delete)
                     if (uwgGen.Selected != null)
                         if (uwgGen.Selected.Rows.Count > 0)
                         { metEliminarFormaBase(); }

@@ -182,7 +182,7 @@ namespace MdlSeguridad.Permisos
         {
             try
             {
-                if (e.KeyValue == Convert.ToChar(Keys.Delete))
+                if (e.KeyCode == Keys.Delete)
                     if (uwgGen.Selected != null)
                         if (uwgGen.Selected.Rows.Count > 0)
                             metEliminarFormaBase();
