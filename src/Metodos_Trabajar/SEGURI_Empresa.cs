@@ -274,9 +274,7 @@ namespace MdlSeguridad.Metodos_Trabajar
                     // The stored bytes are kept in the image field so that a later save resends
                     // the same logo even if Examinar is never pressed.
                     image = ds.Tables[0].Rows[0]["seguri_imagen"] as byte[];
-                    MemoryStream buff = new MemoryStream(image);
-                    Image image2 = Image.FromStream(buff);
-                    picImagen.Image = image2;
+                    picImagen.Image = Image.FromStream(new MemoryStream(image));
                 }
 
                 AccionesBloqueo(Controls, Utilidad_Base.frm_Base.AccionEnum.Detallado);

@@ -67,8 +67,7 @@ namespace MdlSeguridad.Metodos_Trabajar
                     row.Activate();
                 }
                 uwgGen.UpdateData();
-                DataSet D = new DataSet();
-                D = ds.GetChanges();
+                DataSet D = ds.GetChanges();
 
                 // The trade-name column is display-only and is dropped from the copy before it
                 // reaches the procedure. If the query stops returning it, Remove throws and
@@ -235,8 +234,7 @@ namespace MdlSeguridad.Metodos_Trabajar
                     // Accepting before the copy clears every row state. The procedure tells new,
                     // modified and deleted rows apart only by the DATO text.
                     ds.AcceptChanges();
-                    DataSet D = new DataSet();
-                    D = ds.Copy();
+                    DataSet D = ds.Copy();
                     D.Tables[0].Columns.Remove("seguri_nombrecomercial");
                     D.AcceptChanges();
                     gu_mo_eli_proc("SEGURI_METODOTRABAJO_AME", D);

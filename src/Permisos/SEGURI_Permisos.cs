@@ -81,8 +81,7 @@ namespace MdlSeguridad.Permisos
                 foreach (UltraGridRow r in s.Rows)
                     r.Cells[10].Value = "ELIMINAR";
 
-                DataSet dt1 = new DataSet();
-                dt1 = ds.GetChanges();
+                DataSet dt1 = ds.GetChanges();
 
                 // Keys are read from the grid layout, not from dt1, so removing columns from dt1
                 // never shifts these indexes. Pantalla (0), the rights (5 to 8), column 9 and Dato
@@ -387,7 +386,6 @@ namespace MdlSeguridad.Permisos
                     uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[6].Value = false;
                     uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[7].Value = false;
                     uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[8].Value = false;
-                    uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[8].Value = false;
                     uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[9].Value = false;
                     uwgGen.DisplayLayout.Bands[0].Layout.Rows[t - 1].Cells[10].Value = "NUEVO";
                 }
@@ -564,8 +562,7 @@ namespace MdlSeguridad.Permisos
                 if (Datos.ValidarUltraGrid(uwgGen, 0, new int[] { 0, 1 }))
                 {
                     ds.AcceptChanges();
-                    DataSet dt1 = new DataSet();
-                    dt1 = ds.Copy();
+                    DataSet dt1 = ds.Copy();
                     dt1.Tables[0].Columns.Remove(uwgGen.DisplayLayout.Bands[0].Columns[1].Key);
                     dt1.Tables[0].Columns.Remove(uwgGen.DisplayLayout.Bands[0].Columns[2].Key);
                     dt1.Tables[0].Columns.Remove(uwgGen.DisplayLayout.Bands[0].Columns[3].Key);
